@@ -1,0 +1,42 @@
+namespace WindowsClientProject.My {
+    
+    
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+    internal sealed class MySettings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static bool addedHandler;
+
+        private static MySettings defaultInstance = (MySettings)global::System.Configuration.SettingsBase.Synchronized(new MySettings());
+
+        private static object addedHandlerLockObject = new object();
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public MySettings() {
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private static void AutoSaveSettings(global::System.Object sender, global::System.EventArgs e) {
+            if (global::WindowsClientProject.My.MyProject.Application.SaveMySettingsOnExit) {
+                global::WindowsClientProject.My.MySettingsProperty.Settings.Save();
+            }
+        }
+        
+        public static MySettings Default {
+            get {
+                if ((addedHandler == false)) {
+                    object obj = addedHandlerLockObject;
+                    global::Microsoft.VisualBasic.CompilerServices.ObjectFlowControl.CheckForSyncLockOnValueType(obj);
+                    lock (obj) {
+                        if ((addedHandler == false)) {
+                            global::WindowsClientProject.My.MyProject.Application.Shutdown += new global::Microsoft.VisualBasic.ApplicationServices.ShutdownEventHandler(MySettings.AutoSaveSettings);
+                            addedHandler = true;
+                        }
+                    }
+                }
+                return defaultInstance;
+            }
+        }
+    }
+}
